@@ -6,7 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
-using appEasy2Print.ClassesBase;
 
 using BarcodeLib;
 using appEasy2Print;
