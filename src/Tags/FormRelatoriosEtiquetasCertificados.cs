@@ -101,10 +101,10 @@ namespace appEasy2Print.Tags
                 // Preenche a tabela
                 foreach (DataRow dr in dt.Rows)
                 {
-                    // MesFabricacao is used as a zero-based index, so it must be 0 to 11 (2 gives
-                    // "MAR"). AnoFabricacao must be at least four characters, and its third and
+                    // MesFabricacao is the month 1 to 12, so month minus one indexes the list (3
+                    // gives "MAR"). AnoFabricacao must be at least four characters, and its third and
                     // fourth become the two-digit year after the slash.
-                    string sDataFabricacao = listMeses[Convert.ToInt32(dr["MesFabricacao"])] + "/" + dr["AnoFabricacao"].ToString().Substring(2, 2);
+                    string sDataFabricacao = listMeses[Convert.ToInt32(dr["MesFabricacao"]) - 1] + "/" + dr["AnoFabricacao"].ToString().Substring(2, 2);
                     string sNumeroSerie = dr["NumeroSerie"].ToString();
                     Byte[] barCode = cc.BuildBarcode(sNumeroSerie);
                     // The barcode bytes are stored as Base64 text because every column of
