@@ -77,11 +77,12 @@ namespace Microsoft.Reporting.WinForms
 
         public LocalReport LocalReport { get; } = new LocalReport();
         public ZoomMode ZoomMode { get; set; }
-        public DisplayMode DisplayMode { get; private set; }
 
+        /// <summary>
+        /// The flow has one layout, so the mode changes nothing.
+        /// </summary>
         public void SetDisplayMode(DisplayMode mode)
         {
-            DisplayMode = mode;
         }
 
         /// <summary>
