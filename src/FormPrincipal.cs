@@ -162,7 +162,7 @@ namespace appEasy2Print
             chkAtivo.Checked = dr["Active"].ToString() == "Sim";
         }
 
-        private void Equipamento()
+        private void LerEquipamento()
         {
             ce.SDescription = txtDescricao.Text;
             ce.SVersion = txtVersao.Text;
@@ -172,13 +172,13 @@ namespace appEasy2Print
 
         private void btnNovo_Click(object sender, EventArgs e)
         {
-            Equipamento();
+            LerEquipamento();
             Gravar(ce.SDescription, ce.SaveNew);
         }
 
         private void btnAlterar_Click(object sender, EventArgs e)
         {
-            Equipamento();
+            LerEquipamento();
             Gravar(ce.SDescription, ce.ChangeRecord);
         }
 
@@ -198,17 +198,21 @@ namespace appEasy2Print
             chkAtivoTipo.Checked = Convert.ToBoolean(dr["Active"]);
         }
 
-        private void btnNovoTipo_Click(object sender, EventArgs e)
+        private void LerTipo()
         {
             ct.SDescription = txtDescricaoTipo.Text;
             ct.BActive = chkAtivoTipo.Checked;
+        }
+
+        private void btnNovoTipo_Click(object sender, EventArgs e)
+        {
+            LerTipo();
             Gravar(ct.SDescription, ct.SaveNew);
         }
 
         private void btnAlterarTipo_Click(object sender, EventArgs e)
         {
-            ct.SDescription = txtDescricaoTipo.Text;
-            ct.BActive = chkAtivoTipo.Checked;
+            LerTipo();
             Gravar(ct.SDescription, ct.ChangeRecord);
         }
 

@@ -14,8 +14,9 @@ namespace appEasy2Print
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.ThreadException += (sender, e) => new ClassModule().OccurrenceRecordOfError(e.Exception);
-            new ClassModule().existRegistry();
+            ClassModule cm = new ClassModule();
+            Application.ThreadException += (sender, e) => cm.OccurrenceRecordOfError(e.Exception);
+            cm.existRegistry();
             Application.Run(new FormPrincipal());
         }
     }

@@ -37,7 +37,7 @@ namespace appEasy2Print.Tests
             return dt;
         }
 
-        static IEnumerable<string> Serials(int first, int count)
+        public static IEnumerable<string> Serials(int first, int count)
         {
             return Enumerable.Range(first, count).Select(n => n.ToString());
         }

@@ -31,7 +31,7 @@ namespace appEasy2Print.Tests
 
             Assert.Equal("3000", cm.readRegistry("NumeroSerieInicial"));
             FormFormatosEtiquetas sheet = Application.OpenForms.OfType<FormFormatosEtiquetas>().Single();
-            Assert.Equal(new[] { "Lote 7" }.Concat(Enumerable.Range(3000, 24).Select(n => n.ToString())), ReportTests.Shown(sheet));
+            Assert.Equal(new[] { "Lote 7" }.Concat(ReportTests.Serials(3000, 24)), ReportTests.Shown(sheet));
         }
     }
 }
