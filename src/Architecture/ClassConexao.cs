@@ -39,13 +39,19 @@ namespace appEasy2Print.Architecture
             //Se o banco de dados não estiver aberto então abre a conexão
             if (Cnn.State.ToString() != "Open") { Cnn.Open(); }
 
-            //Executa o comando recebido por parametro
-            cmd.ExecuteNonQuery();
-            // The received command is disposed here, so the caller must not run it again.
-            cmd.Dispose();
+            try
+            {
+                //Executa o comando recebido por parametro
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                // The received command is disposed here, so the caller must not run it again.
+                cmd.Dispose();
 
-            //Fecha a conexão com o banco de dados
-            Cnn.Close();
+                //Fecha a conexão com o banco de dados
+                Cnn.Close();
+            }
         }
 
         public void Disconnect()
