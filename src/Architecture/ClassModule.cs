@@ -171,6 +171,7 @@ namespace appEasy2Print.Architecture
                 if (vValues.Count > 0)
                 {
                     /*SubKey - Write Application Data*/
+                    key.Close();
                     key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(vkey);
                     if (vValues.IndexOf("Path") != -1)
                         key.SetValue("Path", @"C:\Electron");
@@ -261,18 +262,21 @@ namespace appEasy2Print.Architecture
             Microsoft.Win32.RegistryKey objRegistry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(vkey, true);
             if (objRegistry != null)
             {
-                if (sRegistry == "Path")
-                    objRegistry.SetValue(sRegistry, sValue);
+                try
+                {
+                    if (sRegistry == "Path")
+                        objRegistry.SetValue(sRegistry, sValue);
 
-                // Stored as a DWord. A value that is not numeric throws FormatException, and one
-                // outside the Int32 range throws OverflowException, in both cases before anything
-                // is written.
-                if (sRegistry == "NumeroSerieInicial")
-                    objRegistry.SetValue(sRegistry, Convert.ToInt32(sValue));
-
-
-
-                objRegistry.Close();
+                    // Stored as a DWord. A value that is not numeric throws FormatException, and one
+                    // outside the Int32 range throws OverflowException, in both cases before anything
+                    // is written.
+                    if (sRegistry == "NumeroSerieInicial")
+                        objRegistry.SetValue(sRegistry, Convert.ToInt32(sValue));
+                }
+                finally
+                {
+                    objRegistry.Close();
+                }
             }
 
         }
