@@ -81,6 +81,7 @@ namespace appEasy2Print.Architecture
             // GetBarcode takes height first, so this call yields an image 100 high and 250 wide:
             // largura goes in as height and altura as width.
             byte[] bytes = GetBarcode(largura, altura, BarcodeLib.TYPE.CODE128, sNumero, out output);
+            output.Dispose();
             return bytes;
         }
 
@@ -112,6 +113,7 @@ namespace appEasy2Print.Architecture
 
             // Return bytes
             byte[] barcode = b.GetImageData(SaveTypes.GIF);
+            font.Dispose();
             return barcode;
         }
 
