@@ -174,53 +174,53 @@ namespace appEasy2Print.Tags
                 // The array size must equal the number of parameters the chosen report receives.
                 // Monitors take 25 (one date plus 24 barcodes). Sensors take 28, adding three info
                 // lines.
-                ReportParameter[] arameter = new ReportParameter[28];
+                ReportParameter[] parameters = new ReportParameter[28];
 
                 if ((iEquipamento == 1 && iFormulario == 0) || (iEquipamento == 1 && iFormulario == 1))
-                    arameter = new ReportParameter[25];
+                    parameters = new ReportParameter[25];
 
                 if ((iEquipamento == 2 && iFormulario == 0) || (iEquipamento == 2 && iFormulario == 1))
-                    arameter = new ReportParameter[28];
+                    parameters = new ReportParameter[28];
 
-                arameter[00] = new ReportParameter("sDataFabricacao", sDataFabricacao);
+                parameters[00] = new ReportParameter("sDataFabricacao", sDataFabricacao);
 
                 // Parameter names must match those declared in the rdlc. sSequenciaNN takes list
                 // index NN-1.
-                arameter[01] = new ReportParameter("sSequencia01", sListBarCode[00]);
-                arameter[02] = new ReportParameter("sSequencia02", sListBarCode[01]);
-                arameter[03] = new ReportParameter("sSequencia03", sListBarCode[02]);
-                arameter[04] = new ReportParameter("sSequencia04", sListBarCode[03]);
-                arameter[05] = new ReportParameter("sSequencia05", sListBarCode[04]);
-                arameter[06] = new ReportParameter("sSequencia06", sListBarCode[05]);
-                arameter[07] = new ReportParameter("sSequencia07", sListBarCode[06]);
-                arameter[08] = new ReportParameter("sSequencia08", sListBarCode[07]);
-                arameter[09] = new ReportParameter("sSequencia09", sListBarCode[08]);
-                arameter[10] = new ReportParameter("sSequencia10", sListBarCode[09]);
-                arameter[11] = new ReportParameter("sSequencia11", sListBarCode[10]);
-                arameter[12] = new ReportParameter("sSequencia12", sListBarCode[11]);
-                arameter[13] = new ReportParameter("sSequencia13", sListBarCode[12]);
-                arameter[14] = new ReportParameter("sSequencia14", sListBarCode[13]);
-                arameter[15] = new ReportParameter("sSequencia15", sListBarCode[14]);
-                arameter[16] = new ReportParameter("sSequencia16", sListBarCode[15]);
-                arameter[17] = new ReportParameter("sSequencia17", sListBarCode[16]);
-                arameter[18] = new ReportParameter("sSequencia18", sListBarCode[17]);
-                arameter[19] = new ReportParameter("sSequencia19", sListBarCode[18]);
-                arameter[20] = new ReportParameter("sSequencia20", sListBarCode[19]);
-                arameter[21] = new ReportParameter("sSequencia21", sListBarCode[20]);
-                arameter[22] = new ReportParameter("sSequencia22", sListBarCode[21]);
-                arameter[23] = new ReportParameter("sSequencia23", sListBarCode[22]);
-                arameter[24] = new ReportParameter("sSequencia24", sListBarCode[23]);
+                parameters[01] = new ReportParameter("sSequencia01", sListBarCode[00]);
+                parameters[02] = new ReportParameter("sSequencia02", sListBarCode[01]);
+                parameters[03] = new ReportParameter("sSequencia03", sListBarCode[02]);
+                parameters[04] = new ReportParameter("sSequencia04", sListBarCode[03]);
+                parameters[05] = new ReportParameter("sSequencia05", sListBarCode[04]);
+                parameters[06] = new ReportParameter("sSequencia06", sListBarCode[05]);
+                parameters[07] = new ReportParameter("sSequencia07", sListBarCode[06]);
+                parameters[08] = new ReportParameter("sSequencia08", sListBarCode[07]);
+                parameters[09] = new ReportParameter("sSequencia09", sListBarCode[08]);
+                parameters[10] = new ReportParameter("sSequencia10", sListBarCode[09]);
+                parameters[11] = new ReportParameter("sSequencia11", sListBarCode[10]);
+                parameters[12] = new ReportParameter("sSequencia12", sListBarCode[11]);
+                parameters[13] = new ReportParameter("sSequencia13", sListBarCode[12]);
+                parameters[14] = new ReportParameter("sSequencia14", sListBarCode[13]);
+                parameters[15] = new ReportParameter("sSequencia15", sListBarCode[14]);
+                parameters[16] = new ReportParameter("sSequencia16", sListBarCode[15]);
+                parameters[17] = new ReportParameter("sSequencia17", sListBarCode[16]);
+                parameters[18] = new ReportParameter("sSequencia18", sListBarCode[17]);
+                parameters[19] = new ReportParameter("sSequencia19", sListBarCode[18]);
+                parameters[20] = new ReportParameter("sSequencia20", sListBarCode[19]);
+                parameters[21] = new ReportParameter("sSequencia21", sListBarCode[20]);
+                parameters[22] = new ReportParameter("sSequencia22", sListBarCode[21]);
+                parameters[23] = new ReportParameter("sSequencia23", sListBarCode[22]);
+                parameters[24] = new ReportParameter("sSequencia24", sListBarCode[23]);
 
                 // The three extra text lines are sent only to the sensor reports, which are the
                 // ones sized to 28.
                 if ((iEquipamento == 2 && iFormulario == 0) || (iEquipamento == 2 && iFormulario == 1))
                 {
-                    arameter[25] = new ReportParameter("sInfo01", sInfo1);
-                    arameter[26] = new ReportParameter("sInfo02", sInfo2);
-                    arameter[27] = new ReportParameter("sInfo03", sInfo3);
+                    parameters[25] = new ReportParameter("sInfo01", sInfo1);
+                    parameters[26] = new ReportParameter("sInfo02", sInfo2);
+                    parameters[27] = new ReportParameter("sInfo03", sInfo3);
                 }
 
-                this.rvBarCode.LocalReport.SetParameters(arameter);
+                this.rvBarCode.LocalReport.SetParameters(parameters);
 
                 #endregion
             }
@@ -241,63 +241,63 @@ namespace appEasy2Print.Tags
 
                 // 48 is 24 per-row dates followed by 24 barcodes. This layout has no single
                 // sDataFabricacao and no info lines.
-                ReportParameter[] arameter = new ReportParameter[48];
+                ReportParameter[] parameters = new ReportParameter[48];
 
                 // Each cell gets its own date from its row as month, slash, then the two
                 // characters at index 2 of the year. For example, MesFabricacao 7 and
                 // AnoFabricacao 2015 give "7/15". The month is not zero padded, and a year shorter
                 // than four characters throws.
-                arameter[00] = new ReportParameter("sDataFabricacao01", (dt.Rows[0]["MesFabricacao"].ToString()) + "/" + (dt.Rows[0]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[01] = new ReportParameter("sDataFabricacao02", (dt.Rows[1]["MesFabricacao"].ToString()) + "/" + (dt.Rows[1]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[02] = new ReportParameter("sDataFabricacao03", (dt.Rows[2]["MesFabricacao"].ToString()) + "/" + (dt.Rows[2]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[03] = new ReportParameter("sDataFabricacao04", (dt.Rows[3]["MesFabricacao"].ToString()) + "/" + (dt.Rows[3]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[04] = new ReportParameter("sDataFabricacao05", (dt.Rows[4]["MesFabricacao"].ToString()) + "/" + (dt.Rows[4]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[05] = new ReportParameter("sDataFabricacao06", (dt.Rows[5]["MesFabricacao"].ToString()) + "/" + (dt.Rows[5]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[06] = new ReportParameter("sDataFabricacao07", (dt.Rows[6]["MesFabricacao"].ToString()) + "/" + (dt.Rows[6]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[07] = new ReportParameter("sDataFabricacao08", (dt.Rows[7]["MesFabricacao"].ToString()) + "/" + (dt.Rows[7]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[08] = new ReportParameter("sDataFabricacao09", (dt.Rows[8]["MesFabricacao"].ToString()) + "/" + (dt.Rows[8]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[09] = new ReportParameter("sDataFabricacao10", (dt.Rows[9]["MesFabricacao"].ToString()) + "/" + (dt.Rows[9]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[10] = new ReportParameter("sDataFabricacao11", (dt.Rows[10]["MesFabricacao"].ToString()) + "/" + (dt.Rows[10]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[11] = new ReportParameter("sDataFabricacao12", (dt.Rows[11]["MesFabricacao"].ToString()) + "/" + (dt.Rows[11]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[12] = new ReportParameter("sDataFabricacao13", (dt.Rows[12]["MesFabricacao"].ToString()) + "/" + (dt.Rows[12]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[13] = new ReportParameter("sDataFabricacao14", (dt.Rows[13]["MesFabricacao"].ToString()) + "/" + (dt.Rows[13]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[14] = new ReportParameter("sDataFabricacao15", (dt.Rows[14]["MesFabricacao"].ToString()) + "/" + (dt.Rows[14]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[15] = new ReportParameter("sDataFabricacao16", (dt.Rows[15]["MesFabricacao"].ToString()) + "/" + (dt.Rows[15]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[16] = new ReportParameter("sDataFabricacao17", (dt.Rows[16]["MesFabricacao"].ToString()) + "/" + (dt.Rows[16]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[17] = new ReportParameter("sDataFabricacao18", (dt.Rows[17]["MesFabricacao"].ToString()) + "/" + (dt.Rows[17]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[18] = new ReportParameter("sDataFabricacao19", (dt.Rows[18]["MesFabricacao"].ToString()) + "/" + (dt.Rows[18]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[19] = new ReportParameter("sDataFabricacao20", (dt.Rows[19]["MesFabricacao"].ToString()) + "/" + (dt.Rows[19]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[20] = new ReportParameter("sDataFabricacao21", (dt.Rows[20]["MesFabricacao"].ToString()) + "/" + (dt.Rows[20]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[21] = new ReportParameter("sDataFabricacao22", (dt.Rows[21]["MesFabricacao"].ToString()) + "/" + (dt.Rows[21]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[22] = new ReportParameter("sDataFabricacao23", (dt.Rows[22]["MesFabricacao"].ToString()) + "/" + (dt.Rows[22]["AnoFabricacao"].ToString()).Substring(2, 2));
-                arameter[23] = new ReportParameter("sDataFabricacao24", (dt.Rows[23]["MesFabricacao"].ToString()) + "/" + (dt.Rows[23]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[00] = new ReportParameter("sDataFabricacao01", (dt.Rows[0]["MesFabricacao"].ToString()) + "/" + (dt.Rows[0]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[01] = new ReportParameter("sDataFabricacao02", (dt.Rows[1]["MesFabricacao"].ToString()) + "/" + (dt.Rows[1]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[02] = new ReportParameter("sDataFabricacao03", (dt.Rows[2]["MesFabricacao"].ToString()) + "/" + (dt.Rows[2]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[03] = new ReportParameter("sDataFabricacao04", (dt.Rows[3]["MesFabricacao"].ToString()) + "/" + (dt.Rows[3]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[04] = new ReportParameter("sDataFabricacao05", (dt.Rows[4]["MesFabricacao"].ToString()) + "/" + (dt.Rows[4]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[05] = new ReportParameter("sDataFabricacao06", (dt.Rows[5]["MesFabricacao"].ToString()) + "/" + (dt.Rows[5]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[06] = new ReportParameter("sDataFabricacao07", (dt.Rows[6]["MesFabricacao"].ToString()) + "/" + (dt.Rows[6]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[07] = new ReportParameter("sDataFabricacao08", (dt.Rows[7]["MesFabricacao"].ToString()) + "/" + (dt.Rows[7]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[08] = new ReportParameter("sDataFabricacao09", (dt.Rows[8]["MesFabricacao"].ToString()) + "/" + (dt.Rows[8]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[09] = new ReportParameter("sDataFabricacao10", (dt.Rows[9]["MesFabricacao"].ToString()) + "/" + (dt.Rows[9]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[10] = new ReportParameter("sDataFabricacao11", (dt.Rows[10]["MesFabricacao"].ToString()) + "/" + (dt.Rows[10]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[11] = new ReportParameter("sDataFabricacao12", (dt.Rows[11]["MesFabricacao"].ToString()) + "/" + (dt.Rows[11]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[12] = new ReportParameter("sDataFabricacao13", (dt.Rows[12]["MesFabricacao"].ToString()) + "/" + (dt.Rows[12]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[13] = new ReportParameter("sDataFabricacao14", (dt.Rows[13]["MesFabricacao"].ToString()) + "/" + (dt.Rows[13]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[14] = new ReportParameter("sDataFabricacao15", (dt.Rows[14]["MesFabricacao"].ToString()) + "/" + (dt.Rows[14]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[15] = new ReportParameter("sDataFabricacao16", (dt.Rows[15]["MesFabricacao"].ToString()) + "/" + (dt.Rows[15]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[16] = new ReportParameter("sDataFabricacao17", (dt.Rows[16]["MesFabricacao"].ToString()) + "/" + (dt.Rows[16]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[17] = new ReportParameter("sDataFabricacao18", (dt.Rows[17]["MesFabricacao"].ToString()) + "/" + (dt.Rows[17]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[18] = new ReportParameter("sDataFabricacao19", (dt.Rows[18]["MesFabricacao"].ToString()) + "/" + (dt.Rows[18]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[19] = new ReportParameter("sDataFabricacao20", (dt.Rows[19]["MesFabricacao"].ToString()) + "/" + (dt.Rows[19]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[20] = new ReportParameter("sDataFabricacao21", (dt.Rows[20]["MesFabricacao"].ToString()) + "/" + (dt.Rows[20]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[21] = new ReportParameter("sDataFabricacao22", (dt.Rows[21]["MesFabricacao"].ToString()) + "/" + (dt.Rows[21]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[22] = new ReportParameter("sDataFabricacao23", (dt.Rows[22]["MesFabricacao"].ToString()) + "/" + (dt.Rows[22]["AnoFabricacao"].ToString()).Substring(2, 2));
+                parameters[23] = new ReportParameter("sDataFabricacao24", (dt.Rows[23]["MesFabricacao"].ToString()) + "/" + (dt.Rows[23]["AnoFabricacao"].ToString()).Substring(2, 2));
 
-                arameter[24] = new ReportParameter("sSequencia01", sListBarCode[00]);
-                arameter[25] = new ReportParameter("sSequencia02", sListBarCode[01]);
-                arameter[26] = new ReportParameter("sSequencia03", sListBarCode[02]);
-                arameter[27] = new ReportParameter("sSequencia04", sListBarCode[03]);
-                arameter[28] = new ReportParameter("sSequencia05", sListBarCode[04]);
-                arameter[29] = new ReportParameter("sSequencia06", sListBarCode[05]);
-                arameter[30] = new ReportParameter("sSequencia07", sListBarCode[06]);
-                arameter[31] = new ReportParameter("sSequencia08", sListBarCode[07]);
-                arameter[32] = new ReportParameter("sSequencia09", sListBarCode[08]);
-                arameter[33] = new ReportParameter("sSequencia10", sListBarCode[09]);
-                arameter[34] = new ReportParameter("sSequencia11", sListBarCode[10]);
-                arameter[35] = new ReportParameter("sSequencia12", sListBarCode[11]);
-                arameter[36] = new ReportParameter("sSequencia13", sListBarCode[12]);
-                arameter[37] = new ReportParameter("sSequencia14", sListBarCode[13]);
-                arameter[38] = new ReportParameter("sSequencia15", sListBarCode[14]);
-                arameter[39] = new ReportParameter("sSequencia16", sListBarCode[15]);
-                arameter[40] = new ReportParameter("sSequencia17", sListBarCode[16]);
-                arameter[41] = new ReportParameter("sSequencia18", sListBarCode[17]);
-                arameter[42] = new ReportParameter("sSequencia19", sListBarCode[18]);
-                arameter[43] = new ReportParameter("sSequencia20", sListBarCode[19]);
-                arameter[44] = new ReportParameter("sSequencia21", sListBarCode[20]);
-                arameter[45] = new ReportParameter("sSequencia22", sListBarCode[21]);
-                arameter[46] = new ReportParameter("sSequencia23", sListBarCode[22]);
-                arameter[47] = new ReportParameter("sSequencia24", sListBarCode[23]);
+                parameters[24] = new ReportParameter("sSequencia01", sListBarCode[00]);
+                parameters[25] = new ReportParameter("sSequencia02", sListBarCode[01]);
+                parameters[26] = new ReportParameter("sSequencia03", sListBarCode[02]);
+                parameters[27] = new ReportParameter("sSequencia04", sListBarCode[03]);
+                parameters[28] = new ReportParameter("sSequencia05", sListBarCode[04]);
+                parameters[29] = new ReportParameter("sSequencia06", sListBarCode[05]);
+                parameters[30] = new ReportParameter("sSequencia07", sListBarCode[06]);
+                parameters[31] = new ReportParameter("sSequencia08", sListBarCode[07]);
+                parameters[32] = new ReportParameter("sSequencia09", sListBarCode[08]);
+                parameters[33] = new ReportParameter("sSequencia10", sListBarCode[09]);
+                parameters[34] = new ReportParameter("sSequencia11", sListBarCode[10]);
+                parameters[35] = new ReportParameter("sSequencia12", sListBarCode[11]);
+                parameters[36] = new ReportParameter("sSequencia13", sListBarCode[12]);
+                parameters[37] = new ReportParameter("sSequencia14", sListBarCode[13]);
+                parameters[38] = new ReportParameter("sSequencia15", sListBarCode[14]);
+                parameters[39] = new ReportParameter("sSequencia16", sListBarCode[15]);
+                parameters[40] = new ReportParameter("sSequencia17", sListBarCode[16]);
+                parameters[41] = new ReportParameter("sSequencia18", sListBarCode[17]);
+                parameters[42] = new ReportParameter("sSequencia19", sListBarCode[18]);
+                parameters[43] = new ReportParameter("sSequencia20", sListBarCode[19]);
+                parameters[44] = new ReportParameter("sSequencia21", sListBarCode[20]);
+                parameters[45] = new ReportParameter("sSequencia22", sListBarCode[21]);
+                parameters[46] = new ReportParameter("sSequencia23", sListBarCode[22]);
+                parameters[47] = new ReportParameter("sSequencia24", sListBarCode[23]);
 
-                this.rvBarCode.LocalReport.SetParameters(arameter);
+                this.rvBarCode.LocalReport.SetParameters(parameters);
 
                 #endregion
             }
