@@ -24,7 +24,7 @@ namespace appEasy2Print.Tags
         {
             InitializeComponent();
         }
-        ClassModule cc = new ClassModule();
+        ClassModule cm = new ClassModule();
         #region Campos
 
         private int iSequenciaInicial = 0;
@@ -162,7 +162,7 @@ namespace appEasy2Print.Tags
             {
                 for (int i = 0; i < 24; i++)
                 {
-                    byte[] barcode = cc.BuildBarcode((iSequenciaInicial + i).ToString());
+                    byte[] barcode = cm.BuildBarcode((iSequenciaInicial + i).ToString());
                     // ReportParameter values are strings, so the barcode bytes travel as Base64
                     // text.
                     string barcodeImage = Convert.ToBase64String(barcode);
@@ -232,7 +232,7 @@ namespace appEasy2Print.Tags
             {
                 for (int i = 0; i < 24; i++)
                 {
-                    byte[] barcode = cc.BuildBarcode(dt.Rows[i]["NumeroSerie"].ToString());
+                    byte[] barcode = cm.BuildBarcode(dt.Rows[i]["NumeroSerie"].ToString());
                     string barcodeImage = Convert.ToBase64String(barcode);
                     sListBarCode.Add(barcodeImage);
                 }

@@ -62,7 +62,7 @@ namespace appEasy2Print.Tags
         #endregion
 
         #region Objetos
-        ClassModule cc = new ClassModule();
+        ClassModule cm = new ClassModule();
         #endregion
 
         #region Construtores
@@ -106,7 +106,7 @@ namespace appEasy2Print.Tags
                     // fourth become the two-digit year after the slash.
                     string sDataFabricacao = listMeses[Convert.ToInt32(dr["MesFabricacao"]) - 1] + "/" + dr["AnoFabricacao"].ToString().Substring(2, 2);
                     string sNumeroSerie = dr["NumeroSerie"].ToString();
-                    Byte[] barCode = cc.BuildBarcode(sNumeroSerie);
+                    Byte[] barCode = cm.BuildBarcode(sNumeroSerie);
                     // The barcode bytes are stored as Base64 text because every column of
                     // dtEtiquetas is a string.
                     string base64String = Convert.ToBase64String(barCode);
