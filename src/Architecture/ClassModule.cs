@@ -75,12 +75,10 @@ namespace appEasy2Print.Architecture
         public byte[] BuildBarcode(string sNumero)
         {
             Image output;
-            int altura = 250;
-            int largura = 100;
+            int altura = 100;
+            int largura = 250;
 
-            // GetBarcode takes height first, so this call yields an image 100 high and 250 wide:
-            // largura goes in as height and altura as width.
-            byte[] bytes = GetBarcode(largura, altura, BarcodeLib.TYPE.CODE128, sNumero, out output);
+            byte[] bytes = GetBarcode(altura, largura, BarcodeLib.TYPE.CODE128, sNumero, out output);
             output.Dispose();
             return bytes;
         }
