@@ -23,12 +23,12 @@ namespace appEasy2Print.Architecture
             MySqlDataAdapter SqlDa = new MySqlDataAdapter(SqlCmd);
 
             //Cria o DataSet
-            DataSet funcionarios = new DataSet();
+            DataSet ds = new DataSet();
             //Preenche o DataSet com os dados executados na instrução SqlStr
-            SqlDa.Fill(funcionarios, sTable);
+            SqlDa.Fill(ds, sTable);
 
             //Retorna os dados
-            return funcionarios;
+            return ds;
         }
 
         /// <summary>
