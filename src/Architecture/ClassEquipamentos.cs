@@ -137,13 +137,13 @@ namespace appEasy2Print.Architecture
             MySqlParameter parametro2 = new MySqlParameter("iIDEquipmentTypes", MySqlDbType.Int32);
             MySqlParameter parametro3 = new MySqlParameter("sDescription", MySqlDbType.VarChar);
             MySqlParameter parametro4 = new MySqlParameter("sVersion", MySqlDbType.VarChar);
-            MySqlParameter parametro6 = new MySqlParameter("bActive", MySqlDbType.Bit);
+            MySqlParameter parametro5 = new MySqlParameter("bActive", MySqlDbType.Bit);
             
             cmd.Parameters.Add(parametro1).Value = IIDAgent;
             cmd.Parameters.Add(parametro2).Value = IIDEquipmentTypes;
             cmd.Parameters.Add(parametro3).Value = SDescription;
             cmd.Parameters.Add(parametro4).Value = SVersion;
-            cmd.Parameters.Add(parametro6).Value = BActive;
+            cmd.Parameters.Add(parametro5).Value = BActive;
             
             this.cc.Connect(cmd); 
         }
