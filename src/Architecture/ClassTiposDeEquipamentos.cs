@@ -39,8 +39,8 @@ namespace appEasy2Print.Architecture
         public System.Data.DataSet ViewData(bool bShowActive)
         {
             // Fetch from DB.
-            int iOnlyACtive = 0;    // Everything..
-            if (bShowActive) iOnlyACtive = 1; // Just ACTIVE..
+            int iOnlyActive = 0;    // Everything..
+            if (bShowActive) iOnlyActive = 1; // Just ACTIVE..
 
             // The DataSet is reused across calls, so existing rows are cleared before refilling;
             // without this each call would append to the previous results. Only the first call
@@ -49,7 +49,7 @@ namespace appEasy2Print.Architecture
                 ds.Tables["TiposDeEquipamento"].Rows.Clear();
 
             // All the records..
-            MySqlCommand myCmd = new MySqlCommand("CALL pGetTiposDeEquipamento(" + iOnlyACtive + ");", cc.Cnn); // OK
+            MySqlCommand myCmd = new MySqlCommand("CALL pGetTiposDeEquipamento(" + iOnlyActive + ");", cc.Cnn);
             MySqlDataAdapter adap = new MySqlDataAdapter(myCmd);
             adap.Fill(ds, "TiposDeEquipamento");
             return ds;
