@@ -11,8 +11,8 @@ namespace appEasy2Print.Architecture
     class ClassTiposDeEquipamentos
     {
         private System.Data.DataSet ds = new System.Data.DataSet();
-        private appEasy2Print.Architecture.ClassModule cm = new appEasy2Print.Architecture.ClassModule();
-        private appEasy2Print.Architecture.ClassConexao cc = new appEasy2Print.Architecture.ClassConexao();
+        private ClassModule cm = new ClassModule();
+        private ClassConexao cc = new ClassConexao();
 
         // Propriedades da tabela..
         private int iIDAgent = 0;
