@@ -97,7 +97,7 @@ namespace appEasy2Print.Architecture
             SVersion = ds.Tables["Equipamentos"].Rows[0]["Version"].ToString();
             // The Active column arrives as display text: only "Sim" gives true, and any other
             // value, including an empty one, gives false.
-            BActive = Convert.ToBoolean((ds.Tables["Equipamentos"].Rows[0]["Active"].ToString() == "Sim") ? 1 : 0);
+            BActive = ds.Tables["Equipamentos"].Rows[0]["Active"].ToString() == "Sim";
         }
 
         /// <summary>

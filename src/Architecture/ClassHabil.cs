@@ -97,7 +97,7 @@ namespace appEasy2Print.Architecture
             SVersion = ds.Tables["PEDIDOS_CABECALHO"].Rows[0]["Version"].ToString();
             // Active is true only when the column text is exactly "Sim"; any other value,
             // including null, gives false.
-            BActive = Convert.ToBoolean(ds.Tables["PEDIDOS_CABECALHO"].Rows[0]["Active"].ToString() == "Sim" ? 1 : 0);
+            BActive = ds.Tables["PEDIDOS_CABECALHO"].Rows[0]["Active"].ToString() == "Sim";
         }
         public void SaveNew()
         {
